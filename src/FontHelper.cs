@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing.Text;
+using System.IO;
+using System.Runtime.InteropServices;
+using GlobalParams;
+
+namespace GlobalResource
+{
+    /// <summary>
+    /// Copies font files into the Windows font folder, registers them with GDI and records them
+    /// through the profile API, skipping work already done.
+    /// </summary>
+    public class FontHelper
+    {
+        /// <summary>
+        /// 得到系统可用字体列表
+        /// </summary>
+        public static List<string> GetFontNames
+        {
+            // A new list is built on every read, so callers may modify the result freely.
+            get
+            {
+                List<string> lstNames = new List<string>();
+                InstalledFontCollection fonts = new InstalledFontCollection();
+                foreach (var fontFamily in fonts.Families)
+                {
+                    lstNames.Add(fontFamily.Name);
+                }
+                return lstNames;
+            }
+        }
+        static FontHelper()
+        {
+            // The version marker file sits in the Windows folder, so writing it needs rights to
+            // that folder.
+            FontVersionFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), Globaltions.tianjuafp);
+        }
+        private static string FontVersionFilePath;
+
+        [DllImport("kernel32.dll", SetLastError = true)] static extern int WriteProfileString(string p1, string p2, string p3);
+        [DllImport("gdi32")] static extern int AddFontResource(string p1);
+        /// <summary>
+        /// 安装字体
+        /// </summary>
+        /// <param name="fontPath">待安装字体路径</param>
+        public static void InstallFont(string fontPath)
+        {
+            var fontName = System.IO.Path.GetFileName(fontPath);
+            // Existing files are never overwritten; a font already in the folder ends the call
+            // without registering it again.
+            var windir = Environment.GetEnvironmentVariable(Globaltions.vctiiiuyvac) + @"\Fonts\" + fontName;
+            var _fontKey = Path.GetFileNameWithoutExtension(fontPath);
+
+            if (File.Exists(windir))
+            {
+                return;
+            }
+            // File.Copy throws if the source is missing, and then no registration happens.
+            File.Copy(fontPath, windir);
+            AddFontResource(windir);
+            WriteProfileString(Globaltions.ytueitac, _fontKey + Globaltions.oxctuys, fontName);
+        }
+
+        /// <summary>
+        /// 安装字体
+        /// </summary>
+        public static void InstallFont2(Dictionary<string, string> fontFile)
+        {
+            bool loadfalg = false;
+
+            // Fonts are installed when the marker is absent or holds a different application
+            // version, so each version installs once.
+            if (!File.Exists(FontVersionFilePath))
+            {
+                loadfalg = true;
+            }
+            else
+            {
+                if (File.ReadAllText(FontVersionFilePath) != GlobalMemory.Version)
+                {
+                    loadfalg = true;
+                }
+            }
+
+            if (loadfalg)
+            {
+                foreach (var item in fontFile)
+                {
+                    var basefontname = Path.GetFileName(item.Value);
+                    var fontKey = item.Key;
+
+                    // 获取Windows下存放字体的目录
+                    var fontPath = Environment.GetEnvironmentVariable(Globaltions.vctiiiuyvac) + @"\Fonts\" + basefontname;
+                    // A failed copy, including one where the target already exists, is ignored so
+                    // registration still runs for the file in place.
+                    try
+                    {
+                        System.IO.File.Copy(item.Value, fontPath);
+                    }
+                    catch { }
+
+                    // 向系统中注册此字体
+                    AddFontResource(fontPath);
+                    // 添加入注册表
+                    WriteProfileString(Globaltions.ytueitac, fontKey + Globaltions.oxctuys, basefontname);
+                }
+
+                // The marker is written even when some fonts failed, so a failure is not retried
+                // until the version changes.
+                try
+                {
+                    File.WriteAllText(FontVersionFilePath, GlobalMemory.Version);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Log.Error("安装字体", ex);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GlobalParams;
+
+namespace GlobalResource
+{
+    /// <summary>
+    /// Prepares shared resources at startup; every failure is logged and never reaches the caller.
+    /// </summary>
+    public class ResourceHelper
+    {
+        /// <summary>
+        /// 初始化资源
+        /// </summary>
+        public static void InitResources()
+        {
+            string resoucepath = GlobalMemory.AppStartPath;
+            try
+            {
+                InstallResourceFonts(resoucepath);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Log.Fatal(Globaltions.wronrlasyuldlog, ex);
+            }
+        }
+        /// <summary>
+        /// The font archive is unpacked only when one of the two expected files is missing; with no
+        /// archive nothing is installed.
+        /// </summary>
+        private static void InstallResourceFonts(object resoucepath)
+        {
+            try
+            {
+                var zippath = Path.Combine((string)resoucepath, Globaltions.iccycivuilbegzip);
+                if (File.Exists(zippath))
+                {
+                    var fontisexist = false;
+
+                    Dictionary<string, string> fontpath = new Dictionary<string, string>();
+                    fontpath.Add(Globaltions.iccyukillbege, Path.Combine((string)resoucepath, Globaltions.iccyukillbege));
+                    fontpath.Add(Globaltions.miransuefc, Path.Combine((string)resoucepath, Globaltions.miransuefc));
+
+                    foreach (var file in fontpath)
+                    {
+                        // Stops at the first missing file, since one gap is enough to require
+                        // unpacking.
+                        if (fontisexist)
+                        {
+                            break ;
+                        }
+
+
+                        if (!File.Exists(file.Value))
+                        {
+                            fontisexist = true;
+                        }
+                    }
+
+                    if (fontisexist)
+                    {
+                        // The archive is unpacked into the application start folder itself.
+                        CommonHelper.ZipFileHelper.Unzip((string)resoucepath, zippath, false);
+                    }
+
+
+                    // These names differ from the keys checked above; InstallFonts adds a file
+                    // extension to each of them.
+                    InstallFonts((object)resoucepath, new string[] { Globaltions.iccycivuilbe,Globaltions.miransuefcac});
+                }
+                else
+                {
+                    LogHelper.Log.Warn(zippath + "：找不到zip文件，退出安装字体功能", null);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Log.Warn(Globaltions.uunkunloadrlasyulfont, ex);
+            }
+        }
+
+
+        /// <summary>
+        /// 安装字体
+        /// </summary>
+        /// <param name="fontDir">字体文件夹</param>
+        private static void InstallFonts(object fontDir, string[] fontNames)
+        {
+            try
+            {
+
+                //将已有字体存入dictionary
+                Dictionary<string, string> fontFile = new Dictionary<string, string>();
+                // Names whose file does not exist are skipped, so only present fonts are passed
+                // on; an empty set installs nothing and leaves the version marker unchanged.
+                foreach (var item in fontNames)
+                {
+                    var path = Path.Combine((string)fontDir, item + ResourceStrings.RqIiY5qG4(320));
+                    if (File.Exists(path))
+                    {
+                        fontFile.Add(item, path);
+                    }
+                }
+                if (fontFile.Count > 0)
+                {
+                    FontHelper.InstallFont2(fontFile);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Log.Fatal(Globaltions.eeaderasyulfont, ex);
+            }
+        }
+    }
+}
