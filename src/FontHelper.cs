@@ -22,10 +22,12 @@ namespace GlobalResource
             get
             {
                 List<string> lstNames = new List<string>();
-                InstalledFontCollection fonts = new InstalledFontCollection();
-                foreach (var fontFamily in fonts.Families)
+                using (InstalledFontCollection fonts = new InstalledFontCollection())
                 {
-                    lstNames.Add(fontFamily.Name);
+                    foreach (var fontFamily in fonts.Families)
+                    {
+                        lstNames.Add(fontFamily.Name);
+                    }
                 }
                 return lstNames;
             }
