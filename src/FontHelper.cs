@@ -36,7 +36,7 @@ namespace GlobalResource
         {
             // The version marker file sits in the Windows folder, so writing it needs rights to
             // that folder.
-            FontVersionFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), Globaltions.tianjuafp);
+            FontVersionFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), Globaltions.FontVersionFileName);
         }
         private static string FontVersionFilePath;
 
@@ -51,7 +51,7 @@ namespace GlobalResource
             var fontName = System.IO.Path.GetFileName(fontPath);
             // Existing files are never overwritten; a font already in the folder ends the call
             // without registering it again.
-            var windir = Environment.GetEnvironmentVariable(Globaltions.vctiiiuyvac) + @"\Fonts\" + fontName;
+            var windir = Environment.GetEnvironmentVariable(Globaltions.WindirVariable) + @"\Fonts\" + fontName;
             var _fontKey = Path.GetFileNameWithoutExtension(fontPath);
 
             if (File.Exists(windir))
@@ -61,7 +61,7 @@ namespace GlobalResource
             // File.Copy throws if the source is missing, and then no registration happens.
             File.Copy(fontPath, windir);
             AddFontResource(windir);
-            WriteProfileString(Globaltions.ytueitac, _fontKey + Globaltions.oxctuys, fontName);
+            WriteProfileString(Globaltions.FontsSection, _fontKey + Globaltions.TrueTypeSuffix, fontName);
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace GlobalResource
                     var fontKey = item.Key;
 
                     // 获取Windows下存放字体的目录
-                    var fontPath = Environment.GetEnvironmentVariable(Globaltions.vctiiiuyvac) + @"\Fonts\" + basefontname;
+                    var fontPath = Environment.GetEnvironmentVariable(Globaltions.WindirVariable) + @"\Fonts\" + basefontname;
                     // A failed copy, including one where the target already exists, is ignored so
                     // registration still runs for the file in place.
                     try
@@ -105,7 +105,7 @@ namespace GlobalResource
                     // 向系统中注册此字体
                     AddFontResource(fontPath);
                     // 添加入注册表
-                    WriteProfileString(Globaltions.ytueitac, fontKey + Globaltions.oxctuys, basefontname);
+                    WriteProfileString(Globaltions.FontsSection, fontKey + Globaltions.TrueTypeSuffix, basefontname);
                 }
 
                 // The marker is written even when some fonts failed, so a failure is not retried

@@ -5,17 +5,17 @@ namespace GlobalParams
     /// </summary>
     public class Globaltions
     {
-        public const string tianjuafp = "FontVersion.txt";
-        public const string vctiiiuyvac = "windir";
-        public const string ytueitac = "fonts";
-        public const string oxctuys = " (TrueType)";
-        public const string iccycivuilbegzip = "fonts.zip";
-        public const string iccyukillbege = "FontA";
-        public const string miransuefc = "FontB";
-        public const string iccycivuilbe = "FontA";
-        public const string miransuefcac = "FontB";
-        public const string wronrlasyuldlog = "初始化资源失败";
-        public const string uunkunloadrlasyulfont = "安装资源字体失败";
-        public const string eeaderasyulfont = "安装字体失败";
+        public const string FontVersionFileName = "FontVersion.txt";
+        public const string WindirVariable = "windir";
+        public const string FontsSection = "fonts";
+        public const string TrueTypeSuffix = " (TrueType)";
+        public const string FontsZipFileName = "fonts.zip";
+        public const string FirstFontFile = "FontA";
+        public const string SecondFontFile = "FontB";
+        public const string FirstFontName = "FontA";
+        public const string SecondFontName = "FontB";
+        public const string InitResourcesFailed = "初始化资源失败";
+        public const string InstallResourceFontsFailed = "安装资源字体失败";
+        public const string InstallFontsFailed = "安装字体失败";
     }
 }

@@ -22,7 +22,7 @@ namespace GlobalResource
             }
             catch (Exception ex)
             {
-                LogHelper.Log.Fatal(Globaltions.wronrlasyuldlog, ex);
+                LogHelper.Log.Fatal(Globaltions.InitResourcesFailed, ex);
             }
         }
         /// <summary>
@@ -33,14 +33,14 @@ namespace GlobalResource
         {
             try
             {
-                var zippath = Path.Combine((string)resoucepath, Globaltions.iccycivuilbegzip);
+                var zippath = Path.Combine((string)resoucepath, Globaltions.FontsZipFileName);
                 if (File.Exists(zippath))
                 {
                     var fontisexist = false;
 
                     Dictionary<string, string> fontpath = new Dictionary<string, string>();
-                    fontpath.Add(Globaltions.iccyukillbege, Path.Combine((string)resoucepath, Globaltions.iccyukillbege));
-                    fontpath.Add(Globaltions.miransuefc, Path.Combine((string)resoucepath, Globaltions.miransuefc));
+                    fontpath.Add(Globaltions.FirstFontFile, Path.Combine((string)resoucepath, Globaltions.FirstFontFile));
+                    fontpath.Add(Globaltions.SecondFontFile, Path.Combine((string)resoucepath, Globaltions.SecondFontFile));
 
                     foreach (var file in fontpath)
                     {
@@ -67,7 +67,7 @@ namespace GlobalResource
 
                     // These names differ from the keys checked above; InstallFonts adds a file
                     // extension to each of them.
-                    InstallFonts((object)resoucepath, new string[] { Globaltions.iccycivuilbe,Globaltions.miransuefcac});
+                    InstallFonts((object)resoucepath, new string[] { Globaltions.FirstFontName,Globaltions.SecondFontName});
                 }
                 else
                 {
@@ -76,7 +76,7 @@ namespace GlobalResource
             }
             catch (Exception ex)
             {
-                LogHelper.Log.Warn(Globaltions.uunkunloadrlasyulfont, ex);
+                LogHelper.Log.Warn(Globaltions.InstallResourceFontsFailed, ex);
             }
         }
 
@@ -109,7 +109,7 @@ namespace GlobalResource
             }
             catch (Exception ex)
             {
-                LogHelper.Log.Fatal(Globaltions.eeaderasyulfont, ex);
+                LogHelper.Log.Fatal(Globaltions.InstallFontsFailed, ex);
             }
         }
     }
