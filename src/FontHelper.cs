@@ -40,8 +40,8 @@ namespace GlobalResource
         }
         private static string FontVersionFilePath;
 
-        [DllImport("kernel32.dll", SetLastError = true)] static extern int WriteProfileString(string p1, string p2, string p3);
-        [DllImport("gdi32")] static extern int AddFontResource(string p1);
+        [DllImport("kernel32.dll", SetLastError = true)] static extern int WriteProfileString(string section, string key, string value);
+        [DllImport("gdi32")] static extern int AddFontResource(string fileName);
         /// <summary>
         /// 安装字体
         /// </summary>
@@ -51,17 +51,17 @@ namespace GlobalResource
             var fontName = System.IO.Path.GetFileName(fontPath);
             // Existing files are never overwritten; a font already in the folder ends the call
             // without registering it again.
-            var windir = Environment.GetEnvironmentVariable(Globaltions.WindirVariable) + @"\Fonts\" + fontName;
-            var _fontKey = Path.GetFileNameWithoutExtension(fontPath);
+            var targetPath = Environment.GetEnvironmentVariable(Globaltions.WindirVariable) + @"\Fonts\" + fontName;
+            var fontKey = Path.GetFileNameWithoutExtension(fontPath);
 
-            if (File.Exists(windir))
+            if (File.Exists(targetPath))
             {
                 return;
             }
             // File.Copy throws if the source is missing, and then no registration happens.
-            File.Copy(fontPath, windir);
-            AddFontResource(windir);
-            WriteProfileString(Globaltions.FontsSection, _fontKey + Globaltions.TrueTypeSuffix, fontName);
+            File.Copy(fontPath, targetPath);
+            AddFontResource(targetPath);
+            WriteProfileString(Globaltions.FontsSection, fontKey + Globaltions.TrueTypeSuffix, fontName);
         }
 
         /// <summary>
@@ -69,23 +69,23 @@ namespace GlobalResource
         /// </summary>
         public static void InstallFont2(Dictionary<string, string> fontFile)
         {
-            bool loadfalg = false;
+            bool needInstall = false;
 
             // Fonts are installed when the marker is absent or holds a different application
             // version, so each version installs once.
             if (!File.Exists(FontVersionFilePath))
             {
-                loadfalg = true;
+                needInstall = true;
             }
             else
             {
                 if (File.ReadAllText(FontVersionFilePath) != GlobalMemory.Version)
                 {
-                    loadfalg = true;
+                    needInstall = true;
                 }
             }
 
-            if (loadfalg)
+            if (needInstall)
             {
                 foreach (var item in fontFile)
                 {

@@ -15,10 +15,10 @@ namespace GlobalResource
         /// </summary>
         public static void InitResources()
         {
-            string resoucepath = GlobalMemory.AppStartPath;
+            string resourcePath = GlobalMemory.AppStartPath;
             try
             {
-                InstallResourceFonts(resoucepath);
+                InstallResourceFonts(resourcePath);
             }
             catch (Exception ex)
             {
@@ -29,24 +29,24 @@ namespace GlobalResource
         /// The font archive is unpacked only when one of the two expected files is missing; with no
         /// archive nothing is installed.
         /// </summary>
-        private static void InstallResourceFonts(object resoucepath)
+        private static void InstallResourceFonts(object resourcePath)
         {
             try
             {
-                var zippath = Path.Combine((string)resoucepath, Globaltions.FontsZipFileName);
+                var zippath = Path.Combine((string)resourcePath, Globaltions.FontsZipFileName);
                 if (File.Exists(zippath))
                 {
-                    var fontisexist = false;
+                    var fontMissing = false;
 
                     Dictionary<string, string> fontpath = new Dictionary<string, string>();
-                    fontpath.Add(Globaltions.FirstFontFile, Path.Combine((string)resoucepath, Globaltions.FirstFontFile));
-                    fontpath.Add(Globaltions.SecondFontFile, Path.Combine((string)resoucepath, Globaltions.SecondFontFile));
+                    fontpath.Add(Globaltions.FirstFontFile, Path.Combine((string)resourcePath, Globaltions.FirstFontFile));
+                    fontpath.Add(Globaltions.SecondFontFile, Path.Combine((string)resourcePath, Globaltions.SecondFontFile));
 
                     foreach (var file in fontpath)
                     {
                         // Stops at the first missing file, since one gap is enough to require
                         // unpacking.
-                        if (fontisexist)
+                        if (fontMissing)
                         {
                             break ;
                         }
@@ -54,20 +54,20 @@ namespace GlobalResource
 
                         if (!File.Exists(file.Value))
                         {
-                            fontisexist = true;
+                            fontMissing = true;
                         }
                     }
 
-                    if (fontisexist)
+                    if (fontMissing)
                     {
                         // The archive is unpacked into the application start folder itself.
-                        CommonHelper.ZipFileHelper.Unzip((string)resoucepath, zippath, false);
+                        CommonHelper.ZipFileHelper.Unzip((string)resourcePath, zippath, false);
                     }
 
 
                     // These names differ from the keys checked above; InstallFonts adds a file
                     // extension to each of them.
-                    InstallFonts((object)resoucepath, new string[] { Globaltions.FirstFontName,Globaltions.SecondFontName});
+                    InstallFonts((object)resourcePath, new string[] { Globaltions.FirstFontName,Globaltions.SecondFontName});
                 }
                 else
                 {
