@@ -67,7 +67,7 @@ namespace GlobalResource
 
                     // These names differ from the keys checked above; InstallFonts adds a file
                     // extension to each of them.
-                    InstallFonts((object)resourcePath, new string[] { Globaltions.FirstFontName,Globaltions.SecondFontName});
+                    InstallFonts(resourcePath, new string[] { Globaltions.FirstFontName,Globaltions.SecondFontName});
                 }
                 else
                 {
